@@ -5,7 +5,7 @@ namespace WizardData
     /// <summary>
     /// Used when Importing compounds from the openning function of the compounds database manager.
     /// </summary>
-    class ImportCompoundsDBWizard : ImportWizardData
+    public class ImportCompoundsDBWizard : ImportWizardData
     {
         #region Constructor and destructors
 
