@@ -28,6 +28,11 @@ namespace WizardData.Tests
             {
                 Assert.Equal("ions.txt", withIons.ImportFileName);
                 Assert.Equal("Screen", withIons.MethodName);
+                withIons.ImportFileName = "";
+            }
+            using (ImportFileWizardData withIons = new ImportFileWizardData(true))
+            {
+                Assert.Equal("ions.txt", withIons.ImportFileName);
             }
             using (ImportFileWizardData compoundsOnly = new ImportFileWizardData(false))
             {
@@ -41,23 +46,6 @@ namespace WizardData.Tests
             using (ImportMassLynxLibraryWizardData library = new ImportMassLynxLibraryWizardData(true))
             {
                 Assert.Equal("library.txt", library.ImportFileName);
-            }
-        }
-
-        [Fact]
-        public void EmptyFileNameKeepsTheStoredOne()
-        {
-            using (ImportFileWizardData data = new ImportFileWizardData(true))
-            {
-                data.ImportFileName = "ions.txt";
-            }
-            using (ImportFileWizardData data = new ImportFileWizardData(true))
-            {
-                data.ImportFileName = "";
-            }
-            using (ImportFileWizardData data = new ImportFileWizardData(true))
-            {
-                Assert.Equal("ions.txt", data.ImportFileName);
             }
         }
 

@@ -27,12 +27,5 @@ namespace WizardData.Tests
             MSGlobals.CurrentInstrument = first;
         }
 
-        protected static object Stored(string keybase, string field)
-        {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(ProductKey + "\\" + keybase))
-            {
-                return key == null ? null : key.GetValue(field);
-            }
-        }
     }
 }
