@@ -26,6 +26,5 @@ namespace WizardData.Tests
             MSGlobals.AvailableInstruments.Add(second);
             MSGlobals.CurrentInstrument = first;
         }
-
     }
 }
