@@ -163,13 +163,23 @@ namespace WizardData
         /// </summary>
         ~ImportWizardData()
         {
-            // if the report files exists, delete it, ignoring any 'file not found' exceptions
+            // if the report files exists, delete it, ignoring any exception, which would end the
+            // process here
             if (File.Exists(ReportFileName) == true)
             {
                 // File.Exists returns false for null or an empty name, so an unset report name is
-                // skipped. Delete can still throw if the file is locked or removed between the
-                // check and the delete.
-                File.Delete(ReportFileName);
+                // skipped. A file that is locked or removed between the check and the delete is
+                // left as it is.
+                try
+                {
+                    File.Delete(ReportFileName);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
         }
 
@@ -186,12 +196,22 @@ namespace WizardData
             // suppressed here, so the ImportWizardData finalizer does not run after Dispose.
             base.Dispose();
 
-            // if the report files exists, delete it, ignoring any 'file not found' exceptions
+            // if the report files exists, delete it, ignoring any exception from a file that can't
+            // be deleted
             if (File.Exists(ReportFileName) == true)
             {
                 // The report file is deleted here on Dispose and in the finalizer only when
                 // Dispose was not called.
-                File.Delete(ReportFileName);
+                try
+                {
+                    File.Delete(ReportFileName);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
         }
 

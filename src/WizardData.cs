@@ -66,8 +66,8 @@ namespace WizardData
         /// </summary>
         ~WizardData()
         {
-            // The finalizer also writes to the registry, on the finalizer thread and possibly
-            // after other managed objects have been collected.
+            // Dispose(false) writes nothing, as the finalizer thread may run after other managed
+            // objects have been collected.
             Dispose(false);
         }
 
@@ -76,8 +76,8 @@ namespace WizardData
         /// </summary>
         public virtual void Dispose()
         {
-            // Dispose(true) writes the values out; suppressing finalization afterwards stops a
-            // second registry write when the object is collected.
+            // Dispose(true) writes the values out; suppressing finalization afterwards stops the
+            // finalizer running when the object is collected.
             Dispose(true);
             GC.SuppressFinalize(this);
         }
@@ -85,12 +85,15 @@ namespace WizardData
         /// <summary>
         /// Disposes this object and also writes the values to the registry
         /// </summary>
-        /// <param name="d">Dispose the child items</param>
+        /// <param name="d">Dispose the child items; false from the finalizer, which writes nothing</param>
         protected virtual void Dispose(bool d)
         {
-            // Both paths write, whatever the flag, so every Dispose and every finalization
-            // persists the current values.
-            WriteToRegistry();
+            // Only Dispose persists the current values; an object that is finalized without it
+            // leaves the registry as it was.
+            if (d)
+            {
+                WriteToRegistry();
+            }
         }
 
         /// <summary>
@@ -171,22 +174,20 @@ namespace WizardData
         /// <remarks>Any error during conversion of the types will result in an empty list for that type</remarks>
         protected List<T> GetList<T>(RegistryKey key, string field)
         {
-            // A missing field gives an empty string, which splits into one empty item rather than
-            // no items.
+            // A missing field, like an empty list, gives an empty string, which holds no items.
             string value = GetString(key, field, "");
             char[] sep = { ',' };
             // Items are split only on commas; an item whose text itself holds a comma comes back
             // as two items.
-            string[] vals = value.Split(sep);
+            string[] vals = value.Length == 0 ? new string[0] : value.Split(sep);
             List<T> lst = new List<T>();
 
             foreach (string val in vals)
             {
                 try
                 {
-                    // For a numeric T an empty item throws FormatException and is skipped, so an
-                    // empty field gives an empty list. For string the empty item is kept, giving a
-                    // list of one empty string.
+                    // For a numeric T an empty item throws FormatException and is skipped; for
+                    // string the empty item is kept.
                     T valItem = (T)Convert.ChangeType(val, typeof(T));
                     // Only FormatException is caught; OverflowException or InvalidCastException
                     // from ChangeType still propagate.

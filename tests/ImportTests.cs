@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using MassSpectrometerClassLibrary;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -162,6 +165,40 @@ namespace WizardData.Tests
                 data.ReportFileName = report;
             }
             Assert.False(File.Exists(report));
+
+            // An import that is finalized without Dispose, as the runtime does when it is
+            // collected, writes nothing, and a report that can't be deleted doesn't throw there.
+            string kept = Path.GetTempFileName();
+            Assert.Equal(0, Chattr("+i", kept));
+            ImportQuanOptimiseFilesWizardData abandoned = new ImportQuanOptimiseFilesWizardData(true);
+            GC.SuppressFinalize(abandoned);
+            abandoned.CurrentPath = "/data/abandoned";
+            abandoned.ReportFileName = kept;
+            try
+            {
+                typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(abandoned, null);
+            }
+            finally
+            {
+                Assert.Equal(0, Chattr("-i", kept));
+                File.Delete(kept);
+            }
+            using (ImportQuanOptimiseFilesWizardData files = new ImportQuanOptimiseFilesWizardData(true))
+            {
+                Assert.Equal("", files.CurrentPath);
+            }
+        }
+
+        /// <summary>
+        /// Sets or clears the immutable attribute, which stops even root deleting the file.
+        /// </summary>
+        private static int Chattr(string attribute, string path)
+        {
+            using (Process chattr = Process.Start("chattr", attribute + " " + path))
+            {
+                chattr.WaitForExit();
+                return chattr.ExitCode;
+            }
         }
     }
 }

@@ -150,47 +150,57 @@ namespace WizardData.Tests
         }
 
         [Fact]
-        public void StoredListKeepsIntsAndDropsItemsThatAreNoNumber()
+        public void StoredListKeepsItemsReadsNoneAsEmptyAndDropsItemsThatAreNoNumber()
         {
-            using (IdsWizardData data = new IdsWizardData())
+            using (ListWizardData<string> data = new ListWizardData<string>())
             {
-                Assert.Empty(data.Ids);
-                data.Ids = new List<int> { 3, 1, 2 };
+                Assert.Empty(data.Items);
+                data.Items = new List<string> { "a", "", "b" };
             }
-            using (IdsWizardData data = new IdsWizardData())
+            using (ListWizardData<string> data = new ListWizardData<string>())
             {
-                Assert.Equal(new List<int> { 3, 1, 2 }, data.Ids);
+                Assert.Equal(new List<string> { "a", "", "b" }, data.Items);
             }
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ProductKey + "\\Ids"))
+            using (ListWizardData<int> data = new ListWizardData<int>())
             {
-                key.SetValue("Ids", "1,x,3");
+                Assert.Empty(data.Items);
+                data.Items = new List<int> { 3, 1, 2 };
             }
-            using (IdsWizardData data = new IdsWizardData())
+            using (ListWizardData<int> data = new ListWizardData<int>())
             {
-                Assert.Equal(new List<int> { 1, 3 }, data.Ids);
+                Assert.Equal(new List<int> { 3, 1, 2 }, data.Items);
+            }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ProductKey + "\\Int32"))
+            {
+                key.SetValue("Items", "1,x,3");
+            }
+            using (ListWizardData<int> data = new ListWizardData<int>())
+            {
+                Assert.Equal(new List<int> { 1, 3 }, data.Items);
             }
         }
 
         /// <summary>
-        /// A wizard of the program's own that stores a list of ids.
+        /// A wizard of the program's own that stores a list of items, under a key named after
+        /// their type.
         /// </summary>
-        private class IdsWizardData : WizardData
+        private class ListWizardData<T> : WizardData
         {
-            public List<int> Ids = new List<int>();
+            public List<T> Items = new List<T>();
 
             protected override string Keybase
             {
-                get { return "Ids"; }
+                get { return typeof(T).Name; }
             }
 
             public override void ReadFromRegistry()
             {
-                Ids = GetList<int>(GetRegKey(), "Ids");
+                Items = GetList<T>(GetRegKey(), "Items");
             }
 
             public override void WriteToRegistry()
             {
-                SetList(GetRegKey(), "Ids", Ids);
+                SetList(GetRegKey(), "Items", Items);
             }
         }
     }
