@@ -192,8 +192,8 @@ namespace WizardData
         /// </summary>
         public MSDefinitions.IonExportMode AnalysisIonExportMode
         {
-            get { return analysisionExportMode; }
-            set { analysisionExportMode = value; }
+            get { return analysisIonExportMode; }
+            set { analysisIonExportMode = value; }
         }
 
         /// <summary>
@@ -357,8 +357,8 @@ namespace WizardData
         /// </summary>
         public bool RetentionTimesUpdated
         {
-            get { return retentionTimesUpdates; }
-            set { retentionTimesUpdates = value; }
+            get { return retentionTimesUpdated; }
+            set { retentionTimesUpdated = value; }
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace WizardData
         private bool analysisSummaryChanged;
 
         // analysis ion export mode
-        private MSDefinitions.IonExportMode analysisionExportMode;
+        private MSDefinitions.IonExportMode analysisIonExportMode;
 
         // flag indicating if the ion export mode has changed
         private bool analysisIonExportModeChanged;
@@ -570,7 +570,7 @@ namespace WizardData
         private Dictionary<string, UpdateRTWizard.CompoundRTContext> compoundNameRTUpdateLookup = new Dictionary<string, UpdateRTWizard.CompoundRTContext>();
 
         // flag indicating if the retention times table was updated
-        private bool retentionTimesUpdates;
+        private bool retentionTimesUpdated;
 
         // the ion details IDs to work on
         private List<int> ionDetailsIDs = new List<int>();
