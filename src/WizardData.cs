@@ -85,12 +85,12 @@ namespace WizardData
         /// <summary>
         /// Disposes this object and also writes the values to the registry
         /// </summary>
-        /// <param name="d">Dispose the child items; false from the finalizer, which writes nothing</param>
-        protected virtual void Dispose(bool d)
+        /// <param name="disposing">Dispose the child items; false from the finalizer, which writes nothing</param>
+        protected virtual void Dispose(bool disposing)
         {
             // Only Dispose persists the current values; an object that is finalized without it
             // leaves the registry as it was.
-            if (d)
+            if (disposing)
             {
                 WriteToRegistry();
             }
