@@ -1,5 +1,3 @@
-using Microsoft.Win32;
-
 namespace WizardData
 {
     /// <summary>
@@ -45,7 +43,7 @@ namespace WizardData
         public override void ReadFromRegistry()
         {
             // The key is opened, and created if missing, but no value is read or written.
-            RegistryKey key = GetRegKey();
+            GetRegKey();
         }
 
         /// <summary>
@@ -53,7 +51,7 @@ namespace WizardData
         /// </summary>
         public override void WriteToRegistry()
         {
-            RegistryKey key = GetRegKey();
+            GetRegKey();
         }
 
         #endregion

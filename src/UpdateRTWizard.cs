@@ -376,10 +376,9 @@ namespace WizardData
             Microsoft.Win32.RegistryKey key = GetRegKey();
             // Setting RTThreshold here also writes it straight back through WriteThreshold.
             RTThreshold = GetFloat(key, "RTThreshold", RTThreshold);
-            int type = (int)Type;
             // The enum is stored as its integer value, so reordering or inserting UpdateType
             // members changes what saved settings mean.
-            Type = (UpdateType)GetInt(key, "Type", type);
+            Type = (UpdateType)GetInt(key, "Type", (int)Type);
             MatchingChromatography = GetBool(key, "MatchingChrom", MatchingChromatography);
         }
 
@@ -390,8 +389,7 @@ namespace WizardData
             WriteThreshold();
             WriteRawFile();
             Microsoft.Win32.RegistryKey key = GetRegKey();
-            int type = (int)Type;
-            SetValue(key, "Type", type);
+            SetValue(key, "Type", (int)Type);
             SetValue(key, "MatchingChrom", MatchingChromatography);
         }
 
